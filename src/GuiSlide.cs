@@ -1,0 +1,117 @@
+using UnityEngine;
+
+
+public class GuiSlide : MonoBehaviour
+{
+
+    private float touchBeganX;
+    private float touchEndedX;
+    private float touchBeganY;
+    private float touchEndedY;
+    private float timeEnd;
+    private float timeLeft;
+
+    /// <summary>
+    /// 1 expects a leftward swipe, 3 a rightward one, 4 downward and 2 upward, since screen y grows
+    /// upward.
+    /// </summary>
+    public static int slideDirection;
+    private float startDifference;
+    /// <summary>
+    /// Set true on a matching swipe; nothing in this class sets it back to false.
+    /// </summary>
+    public static bool destroyEnemy = false;
+
+    public GuiSlide(){}
+
+    void Start()
+    {
+        timeLeft = 2;
+    }
+
+    /// <summary>
+    /// Counts timeLeft down by frame time and rewinds it to 2 once it drops below zero.
+    /// </summary>
+    void liczenie()
+    {
+        timeLeft -= Time.deltaTime;
+
+        if (timeLeft < 0)
+        {
+            timeLeft = 2;
+        }
+    }
+
+	void Update () 
+	{
+
+		if (Input.touches.Length > 0) 
+		{
+			for(int i = 0; Input.touchCount > i; i++) 
+            {
+                // Swipes are read only while AIScript.appSlide is true.
+                if(AIScript.appSlide==true)
+                {
+                    if (Input.GetTouch(i).phase == TouchPhase.Began)
+                    {
+                        // The start point is recorded only when the touch begins on this texture.
+                        if (guiTexture.HitTest(Input.GetTouch(i).position))
+                        {
+                            touchBeganX = Input.GetTouch(i).position.x;
+                            touchBeganY = Input.GetTouch(i).position.y;
+                        }
+                    }
+
+                    if(Input.GetTouch(i).phase == TouchPhase.Ended)
+                    {
+                        if (guiTexture.HitTest(Input.GetTouch(i).position))
+                        {
+                           touchEndedX = Input.GetTouch(i).position.x;
+                           touchEndedY = Input.GetTouch(i).position.y;
+                        }
+                    // Runs on every ended touch; an end off the texture keeps the previous ended
+                    // values, which are 0 after each evaluation.
+                    slideDirectionFun(touchBeganX,touchEndedX,touchBeganY,touchEndedY);
+                    }
+                }       
+			}
+		}
+	}
+
+    void slideDirectionFun(float tBeganX,float tEndedX,float tBeganY,float tEndedY)
+    {
+        float diffenceX = tBeganX - tEndedX;
+        float diffenceY = tBeganY - tEndedY;
+
+        // The larger axis decides the swipe; thresholds are a tenth of width and a fifteenth of
+        // height, e.g. 108 px and 128 px at 1080×1920.
+        if (Mathf.Abs(diffenceX) > Mathf.Abs(diffenceY))
+        {
+            if (diffenceX > Screen.width / 10 && slideDirection == 1)
+            {
+                destroyEnemy = true;
+            }
+            if (diffenceX < -Screen.width / 10 && slideDirection == 3)
+            {
+                destroyEnemy = true;
+            }
+        }
+        else
+        {
+            if (diffenceY > Screen.height / 15 && slideDirection == 4)
+            {
+                destroyEnemy = true;
+            }
+            if (diffenceY < -Screen.height / 15 && slideDirection == 2)
+            {
+                destroyEnemy = true;
+            }
+        }
+        // Cleared so the next swipe cannot reuse these coordinates.
+        touchBeganX = 0;
+        touchBeganY = 0;
+        touchEndedX = 0;
+        touchEndedY = 0;
+
+    }
+}

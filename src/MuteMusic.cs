@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Toggles music between 0 and 0.2 and swaps the button icon to match.
+/// </summary>
+public class MuteMusic : MonoBehaviour {
+
+    bool playMusic = true;
+    public Texture muteText;
+    public Texture playText;
+
+	
+	// Update is called once per frame
+	void Update () {
+        //jezeli user podal dotyk
+        if (Input.touches.Length > 0)
+        {
+            //dla każdego dotyku
+            for (int i = 0; Input.touchCount > i; i++)
+            {
+            
+                // Several touches ending on the button in one frame each flip the state, so two
+                // cancel out.
+                if (Input.GetTouch(i).phase == TouchPhase.Ended)
+                {
+                    if (guiTexture.HitTest(Input.GetTouch(i).position))
+                    {
+                        if(playMusic)
+                        {
+                            // Unmuting later restores 0.2 rather than any earlier value.
+                            Music.musicVolume = 0;
+                            guiTexture.texture = muteText;
+                            playMusic = !playMusic;
+                        }
+                        else
+                        {
+
+                            Music.musicVolume = 0.2f;
+                            guiTexture.texture = playText;
+                            playMusic = !playMusic;
+
+                        }
+                    }
+                }
+            }
+
+
+        }
+	}
+}

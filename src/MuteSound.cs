@@ -1,0 +1,54 @@
+using UnityEngine;
+
+/// <summary>
+/// Toggles sound effects between 0 and 1 and swaps the button icon to match.
+/// </summary>
+public class MuteSound : MonoBehaviour
+{
+
+    bool playMusic = true;
+    public Texture muteText;
+    public Texture playText;
+
+
+    // Update is called once per frame
+    void Update()
+    {
+        //jezeli user podal dotyk
+        if (Input.touches.Length > 0)
+        {
+            //dla każdego dotyku
+            for (int i = 0; Input.touchCount > i; i++)
+            {
+
+                // Several touches ending on the button in one frame each flip the state, so two
+                // cancel out.
+                if (Input.GetTouch(i).phase == TouchPhase.Ended)
+                {
+                    if (guiTexture.HitTest(Input.GetTouch(i).position))
+                    {
+                        if (playMusic)
+                        {
+                            // Sound effects read this value when played, so only later clips are
+                            // silenced.
+                            Music.soudVolume = 0;
+                            guiTexture.texture = muteText;
+                            playMusic = !playMusic;
+                        }
+                        else
+                        {
+
+                            Music.soudVolume = 1;
+                            guiTexture.texture = playText;
+                            playMusic = !playMusic;
+
+                        }
+                    }
+                }
+            }
+
+
+        }
+    }
+
+}
