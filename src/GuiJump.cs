@@ -24,6 +24,7 @@ public class GuiJump : MonoBehaviour {
 						if (guiTexture.HitTest(Input.GetTouch (i).position)) 
 						{
                             jump = true;
+                            break;
 						} 
                         else 
                         {
@@ -32,8 +33,8 @@ public class GuiJump : MonoBehaviour {
 					} 		
                     else
                     {
-                        // Any touch in another phase clears it, and with several touches the last
-                        // one decides; with no touches it keeps its value.
+                        // Any touch before one that begins on this texture, in another phase, clears
+                        // it; with no touches it keeps its value.
                         jump = false;
                     }
 			}

@@ -69,8 +69,12 @@ public class GuiSlide : MonoBehaviour
                            touchEndedX = Input.GetTouch(i).position.x;
                            touchEndedY = Input.GetTouch(i).position.y;
                         }
-                    // Runs on every ended touch; an end off the texture keeps the previous ended
-                    // values, which are 0 after each evaluation.
+                        else
+                        {
+                           touchEndedX = touchBeganX;
+                           touchEndedY = touchBeganY;
+                        }
+                    // Runs on every ended touch; an end off the texture counts as no movement.
                     slideDirectionFun(touchBeganX,touchEndedX,touchBeganY,touchEndedY);
                     }
                 }       

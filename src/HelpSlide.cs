@@ -45,8 +45,13 @@ public class HelpSlide : MonoBehaviour {
                         touchEndedX = Input.GetTouch(i).position.x;
                         touchEndedY = Input.GetTouch(i).position.y;
                     }
-                    // Runs on every ended touch, even one off the texture, using whatever start
-                    // and end values are stored.
+                    else
+                    {
+                        touchEndedX = touchBeganX;
+                        touchEndedY = touchBeganY;
+                    }
+                    // Runs on every ended touch, even one off the texture, which counts as no
+                    // movement.
                     slideDirectionFun(touchBeganX, touchEndedX, touchBeganY, touchEndedY);
                 }
                 

@@ -9,6 +9,18 @@ public class MuteMusic : MonoBehaviour {
     public Texture muteText;
     public Texture playText;
 
+    /// <summary>
+    /// The button starts from the current volume, which outlives the options scene.
+    /// </summary>
+    void Start()
+    {
+        playMusic = Music.musicVolume != 0;
+        if (!playMusic)
+        {
+            guiTexture.texture = muteText;
+        }
+    }
+
 	
 	// Update is called once per frame
 	void Update () {

@@ -10,6 +10,18 @@ public class MuteSound : MonoBehaviour
     public Texture muteText;
     public Texture playText;
 
+    /// <summary>
+    /// The button starts from the current volume, which outlives the options scene.
+    /// </summary>
+    void Start()
+    {
+        playMusic = Music.soudVolume != 0;
+        if (!playMusic)
+        {
+            guiTexture.texture = muteText;
+        }
+    }
+
 
     // Update is called once per frame
     void Update()

@@ -57,6 +57,7 @@ public class JobTests : Play
         Menu(1);
         Assert.Contains("music: music_off", Run("tap options", "tap music", "wait 0.1"));
         Assert.Contains("Music volume 0\n", Printed());
+        Assert.Contains("music: music_off", Run("back", "tap options"));
         Assert.Contains("music: music_on", Run("tap music", "wait 0.1"));
         Assert.Contains("Music volume 0.2\n", Printed());
     }
@@ -70,7 +71,8 @@ public class JobTests : Play
         Run("tap jump");
         Assert.Contains("play start_clip at volume 0", Printed());
         Menu(1);
-        Assert.Contains("sound: sound_on", Run("tap options", "tap sound", "tap sound"));
+        Assert.Contains("sound: sound_off", Run("tap options"));
+        Assert.Contains("sound: sound_on", Run("tap sound"));
         Assert.Equal(1, Music.soudVolume);
     }
 
@@ -128,6 +130,10 @@ public class JobTests : Play
     public void J11_JumpFromTheFloorKillsAnOverlappedEnemy1()
     {
         Level(1, 1);
+        Touch held = new Touch { phase = TouchPhase.Stationary, position = new Vector2(640, 360) };
+        Engine.Frame(1 / 30f, KeyCode.None, new Touch { phase = TouchPhase.Began, position = new Vector2(128, 108) }, held);
+        Engine.Frame(1 / 30f, KeyCode.None, new Touch { phase = TouchPhase.Ended, position = new Vector2(128, 108) }, held);
+        Assert.Contains("Player force (120, 9500)", Printed());
         Run("enter enemy1", "tap jump");
         string printed = Printed();
         Assert.Contains("play jump_clip at volume 1", printed);

@@ -126,6 +126,7 @@ namespace UnityEngine
     public enum TouchPhase
     {
         Began,
+        Stationary,
         Ended
     }
 
