@@ -8,7 +8,7 @@ public class Music : MonoBehaviour
     private static Music instance;
 
     public static float musicVolume = 0.2f;
-    public static float soudVolume = 1f;
+    public static float soundVolume = 1f;
 
     public static Music Instance
     {

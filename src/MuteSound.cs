@@ -15,7 +15,7 @@ public class MuteSound : MonoBehaviour
     /// </summary>
     void Start()
     {
-        playMusic = Music.soudVolume != 0;
+        playMusic = Music.soundVolume != 0;
         if (!playMusic)
         {
             guiTexture.texture = muteText;
@@ -43,14 +43,14 @@ public class MuteSound : MonoBehaviour
                         {
                             // Sound effects read this value when played, so only later clips are
                             // silenced.
-                            Music.soudVolume = 0;
+                            Music.soundVolume = 0;
                             guiTexture.texture = muteText;
                             playMusic = !playMusic;
                         }
                         else
                         {
 
-                            Music.soudVolume = 1;
+                            Music.soundVolume = 1;
                             guiTexture.texture = playText;
                             playMusic = !playMusic;
 

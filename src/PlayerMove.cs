@@ -10,7 +10,7 @@ public class PlayerMove : MonoBehaviour
  
    
     int PlayerKierunek=1;
-    bool playerGrouned = false;
+    bool playerGrounded = false;
 
     private Animator anim;
 
@@ -35,7 +35,7 @@ public class PlayerMove : MonoBehaviour
         AIScript.appSlide = false;
         GuiSlide.destroyEnemy = false;
         letsPlay = false;
-        AudioSource.PlayClipAtPoint(letsGo, transform.position, Music.soudVolume);
+        AudioSource.PlayClipAtPoint(letsGo, transform.position, Music.soundVolume);
         StartCoroutine(StartLevel());
         
 
@@ -92,10 +92,10 @@ public class PlayerMove : MonoBehaviour
 
             // The jump needs ground contact; clearing the flag prevents a queued tap from firing
             // on landing.
-            if (GuiJump.jump && playerGrouned)
+            if (GuiJump.jump && playerGrounded)
             {
 
-                try { AudioSource.PlayClipAtPoint(hyc, transform.position, Music.soudVolume); }
+                try { AudioSource.PlayClipAtPoint(hyc, transform.position, Music.soundVolume); }
 
                 catch
                 {
@@ -115,7 +115,7 @@ public class PlayerMove : MonoBehaviour
 
                 try
                 {
-                    AudioSource.PlayClipAtPoint(sword, transform.position, Music.soudVolume);
+                    AudioSource.PlayClipAtPoint(sword, transform.position, Music.soundVolume);
                     
                 }
 
@@ -151,7 +151,7 @@ public class PlayerMove : MonoBehaviour
         if (col.gameObject.tag == "Floor")
         {
          
-           playerGrouned = true;
+           playerGrounded = true;
            anim.SetBool("RunAnimation", true);
            anim.SetBool("JumpAnimation", false);
         }
@@ -174,7 +174,7 @@ public class PlayerMove : MonoBehaviour
         if (col.gameObject.tag == "Floor")
         {
 
-            playerGrouned = true;
+            playerGrounded = true;
             anim.SetBool("RunAnimation", true);
             anim.SetBool("JumpAnimation", false);
         }
@@ -185,7 +185,7 @@ public class PlayerMove : MonoBehaviour
         if (col.gameObject.tag == "Floor")
         {
          
-           playerGrouned = false;
+           playerGrounded = false;
            
 
            anim.SetBool("RunAnimation", false);

@@ -73,7 +73,7 @@ public class JobTests : Play
         Menu(1);
         Assert.Contains("sound: sound_off", Run("tap options"));
         Assert.Contains("sound: sound_on", Run("tap sound"));
-        Assert.Equal(1, Music.soudVolume);
+        Assert.Equal(1, Music.soundVolume);
     }
 
     [Fact]
