@@ -84,29 +84,29 @@ public class GuiSlide : MonoBehaviour
 
     void slideDirectionFun(float tBeganX,float tEndedX,float tBeganY,float tEndedY)
     {
-        float diffenceX = tBeganX - tEndedX;
-        float diffenceY = tBeganY - tEndedY;
+        float differenceX = tBeganX - tEndedX;
+        float differenceY = tBeganY - tEndedY;
 
         // The larger axis decides the swipe; thresholds are a tenth of width and a fifteenth of
         // height, e.g. 108 px and 128 px at 1080×1920.
-        if (Mathf.Abs(diffenceX) > Mathf.Abs(diffenceY))
+        if (Mathf.Abs(differenceX) > Mathf.Abs(differenceY))
         {
-            if (diffenceX > Screen.width / 10 && slideDirection == 1)
+            if (differenceX > Screen.width / 10 && slideDirection == 1)
             {
                 destroyEnemy = true;
             }
-            if (diffenceX < -Screen.width / 10 && slideDirection == 3)
+            if (differenceX < -Screen.width / 10 && slideDirection == 3)
             {
                 destroyEnemy = true;
             }
         }
         else
         {
-            if (diffenceY > Screen.height / 15 && slideDirection == 4)
+            if (differenceY > Screen.height / 15 && slideDirection == 4)
             {
                 destroyEnemy = true;
             }
-            if (diffenceY < -Screen.height / 15 && slideDirection == 2)
+            if (differenceY < -Screen.height / 15 && slideDirection == 2)
             {
                 destroyEnemy = true;
             }

@@ -63,20 +63,20 @@ public class HelpSlide : MonoBehaviour {
 
     void slideDirectionFun(float tBeganX ,float tEndedX,float tBeganY,float tEndedY)
     {
-        float result = tBeganX - tEndedX;
-        float result2 = tBeganY - tEndedY;
+        float differenceX = tBeganX - tEndedX;
+        float differenceY = tBeganY - tEndedY;
 
         //SPRAWDZENIE RUCHU OTO
         print("funkcja dzuala");
 
         // The larger of the two axis distances decides whether the swipe counts as horizontal or
         // vertical.
-        if (Mathf.Abs(result) > Mathf.Abs(result2))
+        if (Mathf.Abs(differenceX) > Mathf.Abs(differenceY))
         {
 
-            // A positive result means the finger moved left; it must travel over a tenth of the
-            // screen width, e.g. 72 px on a 720 px screen.
-            if (result > Screen.width / 10)
+            // A positive differenceX means the finger moved left; it must travel over a tenth of
+            // the screen width, e.g. 72 px on a 720 px screen.
+            if (differenceX > Screen.width / 10)
             {
                 // Stops at -0.5 on the left; the exact float compare only holds while every step
                 // is a whole unit.
@@ -89,7 +89,7 @@ public class HelpSlide : MonoBehaviour {
 
             }
 
-            if (result < Screen.width / -10)
+            if (differenceX < Screen.width / -10)
             {
                 // Stops at 1.5 on the right, so from -0.5 there are two steps in each direction.
                 if (transform.position.x != 1.5f)
@@ -101,13 +101,13 @@ public class HelpSlide : MonoBehaviour {
         }
         else
         {
-            print("Wynik =" + Mathf.Abs(result2) + "; Rozdz = " + Screen.height / 25);
-            if (result2 > Screen.height / 15)
+            print("Wynik =" + Mathf.Abs(differenceY) + "; Rozdz = " + Screen.height / 25);
+            if (differenceY > Screen.height / 15)
             {
                 print("W Dol");
             }
 
-            if (result2 < Screen.height / -15)
+            if (differenceY < Screen.height / -15)
             {
                 print("W Gore");
             }
