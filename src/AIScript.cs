@@ -10,7 +10,7 @@ public class AIScript : MonoBehaviour {
     /// </summary>
     public static bool appSlide = false;
 
-    private GameObject guiSlideRight;
+    private GameObject guiSlideHint;
     public Texture guiTextureRight;
     public Texture guiTextureLeft;
     public Texture guiTextureUp;
@@ -22,25 +22,25 @@ public class AIScript : MonoBehaviour {
         {
             // 1 left, 2 up, 3 right, 4 down, as GuiSlide reads them.
             GuiSlide.slideDirection = Random.Range(1, 5);
-            guiSlideRight = new GameObject("guiSlide");
-            guiSlideRight.AddComponent<GUITexture>();
+            guiSlideHint = new GameObject("guiSlide");
+            guiSlideHint.AddComponent<GUITexture>();
             if (GuiSlide.slideDirection == 1)
             {
-                guiSlideRight.guiTexture.texture = guiTextureLeft;
+                guiSlideHint.guiTexture.texture = guiTextureLeft;
             }
             if (GuiSlide.slideDirection == 2)
             {
-                guiSlideRight.guiTexture.texture = guiTextureUp;
+                guiSlideHint.guiTexture.texture = guiTextureUp;
             }
             if (GuiSlide.slideDirection == 3)
             {
-                guiSlideRight.guiTexture.texture = guiTextureRight;
+                guiSlideHint.guiTexture.texture = guiTextureRight;
             }
             if (GuiSlide.slideDirection == 4)
             {
-                guiSlideRight.guiTexture.texture = guiTextureDown;
+                guiSlideHint.guiTexture.texture = guiTextureDown;
             }
-            guiSlideRight.transform.position = new Vector3(0.5f, 0.5f, 1);
+            guiSlideHint.transform.position = new Vector3(0.5f, 0.5f, 1);
             appSlide = true;
         }
     }
@@ -54,7 +54,7 @@ public class AIScript : MonoBehaviour {
             GUITextNumberScript.scoreCount++;
             GuiSlide.destroyEnemy = false;
             appSlide = false;
-            Destroy(guiSlideRight);
+            Destroy(guiSlideHint);
             Destroy(gameObject);
         }
     }
@@ -64,7 +64,7 @@ public class AIScript : MonoBehaviour {
         if (col.gameObject.tag == "Player")
         {
             appSlide = false;
-            Destroy(guiSlideRight);
+            Destroy(guiSlideHint);
         }
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class AIScript1 : MonoBehaviour {
 
-    private GameObject guiSlideRight;
+    private GameObject guiSlideHint;
     public Texture guiTextureRight;
     public Texture guiTextureLeft;
     public Texture guiTextureUp;
@@ -30,7 +30,7 @@ public class AIScript1 : MonoBehaviour {
         if (col.gameObject.tag == "Player" && GuiJump.jump==true)
         {
             Destroy(gameObject);
-            Destroy(guiSlideRight);
+            Destroy(guiSlideHint);
             print("wyjebalo");
         }   
     }
@@ -38,7 +38,7 @@ public class AIScript1 : MonoBehaviour {
     {
         if (col.gameObject.tag == "Player")
         {
-            Destroy(guiSlideRight);
+            Destroy(guiSlideHint);
             print("wyszedl!!");
         }
     }

@@ -7,8 +7,8 @@ public class Button1Script : MonoBehaviour
     /// limit.
     /// </summary>
     public static int currentLevel = 0;
-    private string buttonName;
-    private int buttonNameInter;
+    private string levelName;
+    private int buttonNumber;
 
     public Button1Script(){}
 
@@ -18,13 +18,13 @@ public class Button1Script : MonoBehaviour
         {
             // The button object's name is its level number; a non-numeric name gives 0 and the
             // scene name "Level0".
-            buttonNameInter = (int.Parse(gameObject.name));
+            buttonNumber = (int.Parse(gameObject.name));
         }
         catch
         {
-            buttonNameInter = 0;
+            buttonNumber = 0;
         } 
-        buttonName = "Level" + buttonNameInter;
+        levelName = "Level" + buttonNumber;
     }
 
     void Update()
@@ -38,19 +38,19 @@ public class Button1Script : MonoBehaviour
                     if (guiTexture.HitTest(Input.GetTouch(i).position))
                     {
                         // Only levels up to the highest unlocked one can be opened.
-                        if (GameConst.levelPlay >= buttonNameInter)
+                        if (GameConst.levelPlay >= buttonNumber)
                         {
                             try
                             {
-                                currentLevel = buttonNameInter;
-                                Application.LoadLevel(buttonName); 
+                                currentLevel = buttonNumber;
+                                Application.LoadLevel(levelName); 
                             }
                             catch { }
                         }
 
                         // Name 666 is the back-to-menu button; it saves progress first so unlocks
                         // persist between sessions.
-                        if (buttonNameInter == 666)//Menu
+                        if (buttonNumber == 666)//Menu
                         {
                             try 
                             {

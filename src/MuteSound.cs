@@ -6,7 +6,7 @@ using UnityEngine;
 public class MuteSound : MonoBehaviour
 {
 
-    bool playMusic = true;
+    bool playSound = true;
     public Texture muteText;
     public Texture playText;
 
@@ -15,8 +15,8 @@ public class MuteSound : MonoBehaviour
     /// </summary>
     void Start()
     {
-        playMusic = Music.soundVolume != 0;
-        if (!playMusic)
+        playSound = Music.soundVolume != 0;
+        if (!playSound)
         {
             guiTexture.texture = muteText;
         }
@@ -39,20 +39,20 @@ public class MuteSound : MonoBehaviour
                 {
                     if (guiTexture.HitTest(Input.GetTouch(i).position))
                     {
-                        if (playMusic)
+                        if (playSound)
                         {
                             // Sound effects read this value when played, so only later clips are
                             // silenced.
                             Music.soundVolume = 0;
                             guiTexture.texture = muteText;
-                            playMusic = !playMusic;
+                            playSound = !playSound;
                         }
                         else
                         {
 
                             Music.soundVolume = 1;
                             guiTexture.texture = playText;
-                            playMusic = !playMusic;
+                            playSound = !playSound;
 
                         }
                     }
