@@ -23,13 +23,13 @@ public class BirdScriptMenu : MonoBehaviour
         {
             direct = -1;
             // A negative x scale mirrors the sprite so it faces the way it moves.
-            gameObject.transform.localScale=new Vector3(direct*1,1,1);
+            gameObject.transform.localScale=new Vector3(direct,1,1);
         }
 
         if (startPosition - this.transform.position.x < -10f)
         {
             direct = 1;
-            gameObject.transform.localScale = new Vector3(direct * 1, 1, 1);
+            gameObject.transform.localScale = new Vector3(direct, 1, 1);
         }
         transform.Translate(direct * -Vector2.right * 0.02f);
         // Vertical step 0.004 against 0.02 horizontal gives a shallow 1-in-5 slope.

@@ -18,7 +18,7 @@ public class Button1Script : MonoBehaviour
         {
             // The button object's name is its level number; a non-numeric name gives 0 and the
             // scene name "Level0".
-            buttonNumber = (int.Parse(gameObject.name));
+            buttonNumber = int.Parse(gameObject.name);
         }
         catch
         {

@@ -12,7 +12,7 @@ public class GUITextSize : MonoBehaviour
         try
         {
             // The text holds this label's level number; non-numeric text gives 0.
-            varFontText = (int.Parse(guiText.text));
+            varFontText = int.Parse(guiText.text);
         }
         catch 
         {

@@ -11,7 +11,7 @@ public class GuiCC : MonoBehaviour
         try
         {
             // Non-numeric text gives 0; the font is a 58th of the screen width.
-            varFontText = (int.Parse(guiText.text));
+            varFontText = int.Parse(guiText.text);
         }
         catch 
         {
